@@ -2,6 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 
 using Dratalix.CS.KnxEtsAppLibrary.CustomWindows;
+using Dratalix.CS.KnxEtsAppLibrary.MessageBoxes.ViewModels;
 
 
 namespace Dratalix.CS.KnxEtsAppLibrary.MessageBoxes.Views
@@ -13,6 +14,20 @@ namespace Dratalix.CS.KnxEtsAppLibrary.MessageBoxes.Views
         public EtsInputBoxView()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Shows the given view model and opens and closes the window when it says so.
+        /// </summary>
+        public EtsInputBoxView(EtsInputBoxViewModel _viewModel) : this()
+        {
+            if (_viewModel == null)
+            {
+                throw new System.ArgumentNullException(string.Format("Argument is not valid. ['{0}' must not be 'null']", nameof(_viewModel)));
+            }
+            this.DataContext = _viewModel;
+            _viewModel.Show += OnShow;
+            _viewModel.Close += OnClose;
         }
         /// <summary>
         /// Builds a new modal window on every call and hosts this view as its content. ShowDialog
