@@ -29,7 +29,7 @@ namespace Dratalix.CS.KnxEtsAppLibrary.MessageBoxes.Views
         }
         /// <summary>
         /// Builds a new modal window on every call and hosts this view as its content. ShowDialog
-        /// blocks until that window closes.
+        /// blocks until that window closes; the view then leaves it, so a next window can host it.
         /// </summary>
         private void OnShow(object sender, MessageBoxEventArgs e)
         {
@@ -64,6 +64,7 @@ namespace Dratalix.CS.KnxEtsAppLibrary.MessageBoxes.Views
             m_window.BtnCancelVisibility = e.CanBeCanceled;
 
             m_window.ShowDialog();
+            m_window.Content = null;
         }
 
         /// <summary>
