@@ -35,11 +35,11 @@ namespace Dratalix.CS.DaliGwDca.Controls.StateControls
             // itself is seen here only through WPF inheritance. The pattern test fails both on
             // null and on a context of another type, and both cases throw the same "No data
             // context" exception.
-            if (!(GetDataContext() is IGatewayFunctionStateComfyToolTipViewModel return_value))
+            if (!(GetDataContext() is IGatewayFunctionStateComfyToolTipViewModel viewModel))
                 throw new InvalidOperationException(sEXCEPTION_MESSAGE_NO_DATA_CONTEXT);
 
             // A returned value is never null.
-            return return_value;
+            return viewModel;
         }
 
         #endregion Methods
