@@ -70,7 +70,7 @@ namespace Dratalix.CS.KnxEtsAppLibrary.CustomWindows.ViewModels
                 if (m_sTitle != value)
                 {
                     m_sTitle = value;
-                    OnPropertyChanged(sDEFAULT_TITLE);
+                    OnPropertyChanged(nameof(Title));
                 }
             }
         }
